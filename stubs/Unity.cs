@@ -123,18 +123,20 @@ namespace UnityEngine {
 		public static void Frame (float deltaTime) {
 			Time.deltaTime = deltaTime;
 			var scripts = Objects.Where (o => o.activeSelf).SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
-			foreach (var s in scripts)
-				if (!s.awoken) s.awoken = Call (s, "Awake");
-			foreach (var s in scripts)
-				if (s.enabled && !s.started) s.started = Call (s, "Start");
-			foreach (var s in scripts)
-				if (s.enabled) Call (s, "Update");
+			foreach (var s in scripts.Where (s => !s.awoken)) {
+				s.awoken = true;
+				Call (s, "Awake");
+			}
+			foreach (var s in scripts.Where (s => s.enabled && !s.started)) {
+				s.started = true;
+				Call (s, "Start");
+			}
+			foreach (var s in scripts.Where (s => s.enabled))
+				Call (s, "Update");
 		}
 
-		static bool Call (MonoBehaviour s, string method) {
+		static void Call (MonoBehaviour s, string method) =>
 			s.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke (s, null);
-			return true;
-		}
 
 		/// <summary>
 		/// Empties the scene, prefs (the file is not read), axes and the loaded level.
