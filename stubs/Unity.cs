@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine and Standard Assets' cross-platform input: only the members that
-// src/ calls, and Engine, the frame loop for the host. Instantiate copies name and place only.
+// src/ and the host call, with Engine, the frame loop. Instantiate copies name and place only.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
