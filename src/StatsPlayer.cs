@@ -55,7 +55,7 @@ public class StatsPlayer : MonoBehaviour {
 
 		// Bar width and colour follow HP/start, e.g. 25 of 100 gives a quarter-wide bar closer to
 		// red.
-		float uiHP = (float)HP / (float)curHP;
+		float uiHP = HP / curHP;
 
 		HpBar.transform.localScale = new Vector3 (uiHP, 1, 1);
 		HpBar.color = Color.Lerp (Color.red, Color.green, HP / curHP);
