@@ -9,12 +9,12 @@ public class StatsPlayer : MonoBehaviour {
 
 	public float HP = 100;
 	public Image HpBar;
-	float curHP;
+	float maxHP;
 
 	public GameObject Armature;//Убрать модельку
 	public GameObject Body;// пустышка труп
 	CharacterControllerScript CCS;
-	bool one;
+	bool dead;
 
 	public GameObject[] blood;
 
@@ -26,7 +26,7 @@ public class StatsPlayer : MonoBehaviour {
 
 		// Starting HP is kept as the bar's full value, so a starting HP of 0 would divide by zero
 		// below.
-		curHP = HP;
+		maxHP = HP;
 
 		CCS = GetComponent<CharacterControllerScript> ();
 	}
@@ -40,9 +40,9 @@ public class StatsPlayer : MonoBehaviour {
 			HP = 0;
 		}
 
-		// The one flag makes death run once: hide the model, spawn the body, call YouLose, stop
+		// The dead flag makes death run once: hide the model, spawn the body, call YouLose, stop
 		// movement.
-		if (HP <= 0 && one == false) {
+		if (HP <= 0 && dead == false) {
 
 			Armature.SetActive (false); //Убираем модельку
 			Instantiate (Body, transform.position,transform.rotation); //создаем труп
@@ -50,20 +50,20 @@ public class StatsPlayer : MonoBehaviour {
 			GO.YouLose ();
 
 			CCS.enabled = false;
-			one = true;
+			dead = true;
 		}
 
 		// Bar width and colour follow HP/start, e.g. 25 of 100 gives a quarter-wide bar closer to
 		// red.
-		float uiHP = HP / curHP;
+		float uiHP = HP / maxHP;
 
 		HpBar.transform.localScale = new Vector3 (uiHP, 1, 1);
-		HpBar.color = Color.Lerp (Color.red, Color.green, HP / curHP);
+		HpBar.color = Color.Lerp (Color.red, Color.green, HP / maxHP);
 	}
 
-	public void Uron(float index)
+	public void Uron(float damage)
 	{
-		HP -= index;
+		HP -= damage;
 
 		// Picks a random blood effect; an empty blood array would throw here.
 		int b = Random.Range (0, blood.Length);
